@@ -486,7 +486,7 @@ public class MessageBox : MenuAbs {
 		}
 	}
 	
-	private string GetTypeChar(int moneyType){
+	public string GetTypeChar(int moneyType){
 		switch(moneyType){
 		case TYPE_CASH:
 			return "金币";

@@ -59,7 +59,7 @@ public class MissionMenuLeftBar : MonoBehaviour
         {
             // An unparsable reward time is logged and the count is not reset. The direct Update
             // call only re-evaluates if 2 s have passed since the last check.
-            if (NoticeDatas.GetApplicationDate(long.Parse(Profile.lastVideoRewardTime)).DayOfYear != TimeData.ApplicationNowTime.DayOfYear)
+            if (NoticeDatas.GetApplicationDate(long.Parse(Profile.lastVideoRewardTime)).DayOfYear != NoticeDatas.ApplicationNowTime.DayOfYear)
             {
                 DebugUI.Log("Refresh Video Count");
                 Profile.ResetDailyVideoRewardCount();

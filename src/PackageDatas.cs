@@ -115,6 +115,8 @@ public class PackageDatas
 			PackageData packageData10 = new PackageData("端午礼包");
 			packageData10.packageIndex = 9;
 			packageData10.price = 29f;
+			packageData10.startTime = new DateTime(2027, 6, 7);
+			packageData10.endTime = new DateTime(2027, 6, 11, 23, 59, 59);
 			packageData10.originPrice = 50f;
 			packageData10.rewardString = "zongzi,10;cash,10000;gold,100;silver,5";
 			packageData10.dependOnFestival = true;
@@ -125,6 +127,8 @@ public class PackageDatas
 			PackageData packageData11 = new PackageData("中秋礼包");
 			packageData11.packageIndex = 10;
 			packageData11.price = 29f;
+			packageData11.startTime = new DateTime(2027, 9, 13);
+			packageData11.endTime = new DateTime(2027, 9, 17, 23, 59, 59);
 			packageData11.originPrice = 50f;
 			packageData11.rewardString = "yuebing,10;cash,10000;gold,100;silver,5";
 			packageData11.dependOnFestival = true;
@@ -135,6 +139,8 @@ public class PackageDatas
 			PackageData packageData12 = new PackageData("圣诞礼包");
 			packageData12.packageIndex = 11;
 			packageData12.price = 29f;
+			packageData12.startTime = new DateTime(2026, 12, 20);
+			packageData12.endTime = new DateTime(2026, 12, 27, 23, 59, 59);
 			packageData12.originPrice = 50f;
 			packageData12.rewardString = "socks,10;cash,10000;gold,100;silver,5";
 			packageData12.dependOnFestival = true;
@@ -145,6 +151,8 @@ public class PackageDatas
 			PackageData packageData13 = new PackageData("春节礼包");
 			packageData13.packageIndex = 12;
 			packageData13.price = 29f;
+			packageData13.startTime = new DateTime(2027, 2, 3);
+			packageData13.endTime = new DateTime(2027, 2, 13, 23, 59, 59);
 			packageData13.originPrice = 50f;
 			packageData13.rewardString = "hongbao,10;cash,10000;gold,100;silver,5";
 			packageData13.dependOnFestival = true;
@@ -155,6 +163,8 @@ public class PackageDatas
 			PackageData packageData14 = new PackageData("节日礼包");
 			packageData14.packageIndex = 13;
 			packageData14.price = 25f;
+			packageData14.startTime = new DateTime(2026, 12, 30);
+			packageData14.endTime = new DateTime(2027, 1, 4, 23, 59, 59);
 			packageData14.originPrice = 45f;
 			packageData14.rewardString = "boxsilver,1;boxcopper,20;cash,10000;gold,100;silver,5";
 			packageData14.dependOnFestival = true;

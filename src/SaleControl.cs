@@ -189,16 +189,14 @@ public class SaleControl
             }
         }
 
-        // Without third-party pay, any sale priced above 30 is dropped. The price lookup goes
-        // through MenuPackageSales.packageIndex and MenuGemSales.gemIndex, not through this
-        // class's arrays.
+        // Without third-party pay, any sale priced above 30 is dropped.
         if (!ChinaConfigure.HaveThirdPartPay)
         {
             if (result != null)
             {
                 if (result.saleType == 0)
                 {
-                    PackageData pData = PackageDatas.alllist[MenuPackageSales.packageIndex[result.saleIndex]];
+                    PackageData pData = PackageDatas.alllist[salePackageIndex[result.saleIndex]];
                     if (pData.price > 30)
                     {
                         result = null;
@@ -206,7 +204,7 @@ public class SaleControl
                 }
                 else
                 {
-                    CurrencyData cData = CurrencyDatas.gemist[MenuGemSales.gemIndex[result.saleIndex]];
+                    CurrencyData cData = CurrencyDatas.gemist[saleGemIndex[result.saleIndex]];
                     if (cData.price > 30)
                     {
                         result = null;

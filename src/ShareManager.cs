@@ -30,6 +30,11 @@ public class ShareManager : MonoBehaviour
         DontDestroyOnLoad(gameObject);
     }
 
+    void Start()
+    {
+        GetData();
+    }
+
     private bool isProcessing = false;
 
     public void SetAction(Action<bool, int> fonDataGot)

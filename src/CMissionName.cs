@@ -1,0 +1,7 @@
+/// <summary>
+/// The mission lines of a map.
+/// </summary>
+public enum CMissionName
+{
+	MainLine
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// A gem pack of the shop.
+/// </summary>
+public class CurrencyData
+{
+	public float price;
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Loads a map's missions; mapIndex is the map played.
+/// </summary>
+public class GameStgLoader
+{
+	public static int mapIndex = 0;
+}

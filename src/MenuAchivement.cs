@@ -1,0 +1,5 @@
+/// <summary>
+/// The trophies screen.
+/// </summary>
+public class MenuAchivement : MenuAbs {
+}

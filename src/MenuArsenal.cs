@@ -1,0 +1,6 @@
+/// <summary>
+/// The arsenal, with its featured weapon.
+/// </summary>
+public class MenuArsenal : MenuAbs {
+	public ArsenalFeature arsenalFeature;
+}

@@ -1,0 +1,5 @@
+/// <summary>
+/// The month card offer.
+/// </summary>
+public class MenuMonthCard : MenuAbs {
+}

@@ -1,0 +1,5 @@
+/// <summary>
+/// The options screen.
+/// </summary>
+public class MenuSettings : MenuAbs {
+}

@@ -1,0 +1,5 @@
+/// <summary>
+/// The slot machine screen.
+/// </summary>
+public class MenuSlot : MenuAbs {
+}

@@ -1,0 +1,5 @@
+/// <summary>
+/// Tells that food was eaten.
+/// </summary>
+public class MessageBoxEatFood : MessageBoxConfirm {
+}

@@ -1,0 +1,5 @@
+/// <summary>
+/// Asks an unhappy player to write to us.
+/// </summary>
+public class MessageBoxRateLow : MessageBoxConfirm {
+}

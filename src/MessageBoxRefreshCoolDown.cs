@@ -1,0 +1,9 @@
+/// <summary>
+/// Offers to refresh the activities for gems.
+/// </summary>
+public class MessageBoxRefreshCoolDown : MessageBoxConfirm {
+
+	public void Set(string text){
+		contentLabel.text = text;
+	}
+}

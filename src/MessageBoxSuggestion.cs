@@ -1,0 +1,5 @@
+/// <summary>
+/// Suggests a mission; OK starts it.
+/// </summary>
+public class MessageBoxSuggestion : MessageBoxConfirm {
+}
