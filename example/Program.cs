@@ -23,6 +23,7 @@ public static class Scene
         Runner.Load<MissionMenuLeftBar>(isScreen);
         Runner.Load<Toast>(isScreen);
         Runner.Load<FullScreenLoading>(isScreen);
+        Menu.INSTANCE.mLoadController.loading.SetActive(false);
         MessageBox.INSTANCE.rootObj.SetActive(false);
         AndroidExitBox.INSTANCE.gameObject.SetActive(false);
         Toast.INSTANCE.gameObject.SetActive(false);
