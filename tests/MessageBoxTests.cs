@@ -82,6 +82,8 @@ public class MessageBoxTests
         Click(MessageBox.TAG_BUY_ITEM, MessageBox.TYPE_GOLD, 10);
         Assert.Equal(Profile.EnergyMax, Profile.Energy);
         Assert.Equal("30/30", menu.mTopbar.energyLabel.text);
+        Profile.Load();
+        Assert.Equal(Profile.EnergyMax, Profile.Energy);
 
         menu.mArsenal.arsenalFeature.weaponData = new WeaponData { WEAPON_ID = "AWP" };
         output = Click(MessageBox.TAG_BUY_FEATURE_WEAPON, MessageBox.TYPE_GOLD, 10);
