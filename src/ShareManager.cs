@@ -152,8 +152,8 @@ public class ShareManager : MonoBehaviour
 
         long utcTime = 0;
         long lastShareTime = 0;
-        // If the server text does not parse, lastShareTime is never parsed either and both stay 0.
-        // The threshold check below then refuses the reward.
+        // Server text that does not parse ends the check as a failed request; a saved share time
+        // that does not parse counts as 0.
         try
         {
             utcTime = long.Parse(web.text.Trim());
@@ -161,7 +161,11 @@ public class ShareManager : MonoBehaviour
         }
         catch (Exception e)
         {
-
+            if (utcTime == 0)
+            {
+                RequestRefreshFailed(web);
+                return;
+            }
         }
         // Server time minus uptime in milliseconds. Adding uptime later gives an estimate of the
         // current server time; for example, server time 1,000,000 at uptime 10 s gives 990,000.
@@ -175,6 +179,7 @@ public class ShareManager : MonoBehaviour
         if (utcTime > lastShareTime && /*newShareGiftMilliSecond*/utcTime > 1484016859000L && currentDate.DayOfYear != lastDate.DayOfYear)
         {
             isNewDay = true;
+            Count = 0;
             if (onDataGot != null)
             {
                 // isDalay ensures onDataGot is called exactly once per result.
@@ -212,8 +217,7 @@ public class ShareManager : MonoBehaviour
             {
                 isNewDay = false;
 
-                // Count is static and nothing here resets it, so the reward dialog only appears
-                // for the first rewarded share in this process.
+                // Count is reset by each check that finds a new day, so one share a day is rewarded.
                 Count++;
                 if (Count == 1)
                 {

@@ -38,6 +38,26 @@ public class ShareTests
         Profile.Load();
         Assert.Equal(10, Profile.gold);
         Assert.Equal(DateTime.Now.Date, NoticeDatas.GetApplicationDate(long.Parse(Profile.lastShareTime)).Date);
+
+        // The game runs on into the next day: the next check finds a new day.
+        SharedAt(DateTime.Now.AddDays(-1));
+        Runner.Wait(600f);
+        Assert.True(ShareCheck());
+        Assert.Contains("MessageBox/mReward/contentLabel: cash,1000", Game.Play("mMain ClickShare"));
+        Assert.Equal(2, Profile.shareCount);
+    }
+
+    [Fact]
+    public void AnUnreadableServerTimeIsNotKept()
+    {
+        Game.Start(save: delegate () { SharedAt(DateTime.Now.AddDays(-1)); });
+        WebURLUtil.MAIN_SERVER = Game.Server;
+        ShareManager.INSTANCE.GetData();
+        // The time request then gets the share codes, which are no time.
+        WebURLUtil.MAIN_SERVER = Game.Server + "?k=lvldbmsg&para=_ShareCode_&";
+        Runner.Wait(1f);
+        WebURLUtil.MAIN_SERVER = Game.Server;
+        Assert.True(ShareCheck());
     }
 
     [Fact]
