@@ -301,58 +301,58 @@ public class PackageDatas
 	/// </summary>
 	public static int RandomTopPackage()
 	{
-		bool flag = false;
+		bool haveTopPackage = false;
 		// Weights for indices 16, 17, 18 and 19, in that order. A bundle that is not available
 		// keeps weight 0 and so gets no share of the roll.
-		int[] array = new int[4];
+		int[] weights = new int[4];
 		List<PackageData> availablePackages = PackageDatas.GetAvailablePackages();
-		foreach (PackageData current in availablePackages)
+		foreach (PackageData data in availablePackages)
 		{
-			if (current.packageIndex == 16)
+			if (data.packageIndex == 16)
 			{
-				flag = true;
-				array[0] = 40;
+				haveTopPackage = true;
+				weights[0] = 40;
 			}
-			else if (current.packageIndex == 17)
+			else if (data.packageIndex == 17)
 			{
-				flag = true;
-				array[1] = 20;
+				haveTopPackage = true;
+				weights[1] = 20;
 			}
-			else if (current.packageIndex == 18)
+			else if (data.packageIndex == 18)
 			{
-				flag = true;
-				array[2] = 25;
+				haveTopPackage = true;
+				weights[2] = 25;
 			}
-			else if (current.packageIndex == 19)
+			else if (data.packageIndex == 19)
 			{
-				flag = true;
-				array[3] = 15;
+				haveTopPackage = true;
+				weights[3] = 15;
 			}
 		}
-		if (!flag)
+		if (!haveTopPackage)
 		{
 			return -1;
 		}
-		int num = array[0] + array[1] + array[2] + array[3];
-		// The roll runs from 1 to num inclusive, because Range with int arguments excludes the
-		// upper bound.
-		int num2 = UnityEngine.Random.Range(1, num + 1);
+		int totalWeight = weights[0] + weights[1] + weights[2] + weights[3];
+		// The roll runs from 1 to totalWeight inclusive, because Range with int arguments excludes
+		// the upper bound.
+		int roll = UnityEngine.Random.Range(1, totalWeight + 1);
 		int result = 18;
 		// Slots are cut from the top: 19 takes the highest values, then 17, then 18, then 16. With
-		// all four available, num is 100: 86-100 gives 19, 66-85 gives 17, 41-65 gives 18 and 1-40
-		// gives 16. Without third-party pay there is no branch for 16, so its share falls to 18
-		// and 1-65 gives 18.
+		// all four available, totalWeight is 100: 86-100 gives 19, 66-85 gives 17, 41-65 gives 18
+		// and 1-40 gives 16. Without third-party pay there is no branch for 16, so its share falls
+		// to 18 and 1-65 gives 18.
 		if (ChinaConfigure.HaveThirdPartPay)
 		{
-			if (num2 > num - array[3])
+			if (roll > totalWeight - weights[3])
 			{
 				result = 19;
 			}
-			else if (num2 > num - array[3] - array[1])
+			else if (roll > totalWeight - weights[3] - weights[1])
 			{
 				result = 17;
 			}
-			else if (num2 > num - array[3] - array[1] - array[2])
+			else if (roll > totalWeight - weights[3] - weights[1] - weights[2])
 			{
 				result = 18;
 			}
@@ -361,11 +361,11 @@ public class PackageDatas
 				result = 16;
 			}
 		}
-		else if (num2 > num - array[3])
+		else if (roll > totalWeight - weights[3])
 		{
 			result = 19;
 		}
-		else if (num2 > num - array[3] - array[1])
+		else if (roll > totalWeight - weights[3] - weights[1])
 		{
 			result = 17;
 		}
@@ -402,19 +402,19 @@ public class PackageDatas
 	/// </summary>
 	public static void ChangePackages()
 	{
-		List<int> list = new List<int>(new int[]
+		List<int> hiddenIndexes = new List<int>(new int[]
 		{
 			1
 		});
-		foreach (PackageData current in PackageDatas.alllist)
+		foreach (PackageData data in PackageDatas.alllist)
 		{
-			if (list.Contains(current.packageIndex))
+			if (hiddenIndexes.Contains(data.packageIndex))
 			{
-				current.isForceHide = true;
+				data.isForceHide = true;
 			}
-			if (current.packageIndex == 8 || current.packageIndex == 14)
+			if (data.packageIndex == 8 || data.packageIndex == 14)
 			{
-				current.dependOnPackage = false;
+				data.dependOnPackage = false;
 			}
 		}
 	}
@@ -433,14 +433,14 @@ public class PackageDatas
 		}
 		// Returns a fresh list on each call. Callers may reorder or trim it, but the PackageData
 		// objects are shared with alllist.
-		List<PackageData> list = new List<PackageData>();
-		foreach (PackageData current in PackageDatas.alllist)
+		List<PackageData> availablePackages = new List<PackageData>();
+		foreach (PackageData data in PackageDatas.alllist)
 		{
-			if (current.CheckAvailable())
+			if (data.CheckAvailable())
 			{
-				list.Add(current);
+				availablePackages.Add(data);
 			}
 		}
-		return list;
+		return availablePackages;
 	}
 }
