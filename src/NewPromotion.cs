@@ -60,8 +60,8 @@ public class NewPromotion
         bool isMonthCardCanBuy = MonthCardController.INSTANCE.CanBuyMonthCard();
         bool isNavyPackageCanBuy = false;
         bool isTopRandom = false;
-        List<PackageData> availablePackage1 = PackageDatas.GetAvailablePackages();
-        foreach (PackageData iPackage in availablePackage1)
+        List<PackageData> availablePackages = PackageDatas.GetAvailablePackages();
+        foreach (PackageData iPackage in availablePackages)
         {
             if (iPackage.packageIndex == 14)
             {
@@ -79,8 +79,8 @@ public class NewPromotion
         bool isNavyPackageCanBuy = false;
         bool isTopRandom = false;
         int toppackageIndex = PackageDatas.RandomTopPackage();
-        List<PackageData> availablePackage1 = PackageDatas.GetAvailablePackages();
-        foreach (PackageData iPackage in availablePackage1)
+        List<PackageData> availablePackages = PackageDatas.GetAvailablePackages();
+        foreach (PackageData iPackage in availablePackages)
         {
             if (iPackage.packageIndex == 14)
             {
@@ -111,10 +111,8 @@ public class NewPromotion
     /// </summary>
     public static void ShowTopPackageSales()
     {
-        bool isTopRandom = false;
         int toppackageIndex = PackageDatas.RandomTopPackage();
-        isTopRandom = toppackageIndex > 0;
-        if (isTopRandom)
+        if (toppackageIndex > 0)
         {
             Menu.INSTANCE.mWeaponMasterSales.packageIndex = toppackageIndex;
             Menu.INSTANCE.mWeaponMasterSales.Show();
@@ -145,17 +143,17 @@ public class NewPromotion
     //武器界面出现(概率探底或者买步枪礼包)
     private static void  ShowWeaponPromotion()
     {
-        bool isNavyPackageCanBuy = false;
+        bool isWeaponMasterPackageCanBuy = false;
         bool isTopRandom = false;
         int toppackageIndex = PackageDatas.RandomTopPackage();
         isTopRandom = toppackageIndex > 0;
 
-        List<PackageData> availablePackage1 = PackageDatas.GetAvailablePackages();
-        foreach (PackageData iPackage in availablePackage1)
+        List<PackageData> availablePackages = PackageDatas.GetAvailablePackages();
+        foreach (PackageData iPackage in availablePackages)
         {
             if (iPackage.packageIndex == 15)
             {
-                isNavyPackageCanBuy = true;
+                isWeaponMasterPackageCanBuy = true;
             }
         }
 
@@ -166,7 +164,7 @@ public class NewPromotion
             Menu.INSTANCE.mWeaponMasterSales.packageIndex = toppackageIndex;
             Menu.INSTANCE.mWeaponMasterSales.Show();
         }
-        else if (isNavyPackageCanBuy)
+        else if (isWeaponMasterPackageCanBuy)
         {
             Menu.INSTANCE.mWeaponMasterSales.packageIndex = 15;
             Menu.INSTANCE.mWeaponMasterSales.Show();
@@ -188,16 +186,16 @@ public class NewPromotion
     public static void ShowWeaponMasterSales(Action endAct)
     {
         //武器界面弹优先步枪礼包
-        bool isNavyPackageCanBuy = false;
+        bool isWeaponMasterPackageCanBuy = false;
         List<PackageData> availablePackage = PackageDatas.GetAvailablePackages();
         foreach (PackageData iPackage in availablePackage)
         {
             if (iPackage.packageIndex == 15)
             {
-                isNavyPackageCanBuy = true;
+                isWeaponMasterPackageCanBuy = true;
             }
         }
-        if (isNavyPackageCanBuy)
+        if (isWeaponMasterPackageCanBuy)
         {
             WeaponMasterSales.hideEndAction = endAct;
             Menu.INSTANCE.mWeaponMasterSales.packageIndex = 15;
@@ -269,8 +267,6 @@ public class NewPromotion
         {
             return false;
         }
-        bool isTopRandom = false;
-        isTopRandom = PackageDatas.RandomTopPackage() > 0;
-        return isTopRandom;
+        return PackageDatas.RandomTopPackage() > 0;
     }
 }
