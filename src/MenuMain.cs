@@ -107,15 +107,14 @@ public class MenuMain : MenuAbs{
 	
 	public void ClickDragonPackage()
 	{
-		// Package indexes 21, 22 and 23 must match the checks in RefreshGunPack.
-		Menu.INSTANCE.mWeaponMasterSales.packageIndex = 21;
+		Menu.INSTANCE.mWeaponMasterSales.packageIndex = PackageDatas.PK_JingYuManTang;
 		Menu.INSTANCE.mWeaponMasterSales.Show();
 		AudioManager.INSTANCE.Play("UI/button1");
 	}
 	
 	public void ClickCakraPackage()
 	{
-		Menu.INSTANCE.mWeaponMasterSales.packageIndex = 22;
+		Menu.INSTANCE.mWeaponMasterSales.packageIndex = PackageDatas.PK_MengHuanJinLun;
 		Menu.INSTANCE.mWeaponMasterSales.Show();
 		AudioManager.INSTANCE.Play("UI/button1");
 	}
@@ -128,7 +127,7 @@ public class MenuMain : MenuAbs{
 	}
 	public void ClickDeathPackage()
 	{
-		Menu.INSTANCE.mWeaponMasterSales.packageIndex = 23;
+		Menu.INSTANCE.mWeaponMasterSales.packageIndex = PackageDatas.PK_SiShen;
 		Menu.INSTANCE.mWeaponMasterSales.Show();
 		AudioManager.INSTANCE.Play("UI/button1");
 	}
@@ -165,15 +164,15 @@ public class MenuMain : MenuAbs{
 		bool haveDragonPackage = false;
 		bool haveCakraPackage = false;
 		bool haveDeathPackage = false;
-		List<PackageData> packageIndexes = PackageDatas.GetAvailablePackages();
-		foreach(PackageData data in packageIndexes){
-			if(data.packageIndex == 21){
+		List<PackageData> availablePackages = PackageDatas.GetAvailablePackages();
+		foreach(PackageData data in availablePackages){
+			if(data.packageIndex == PackageDatas.PK_JingYuManTang){
 				haveDragonPackage = true;
 			}
-			else if(data.packageIndex == 22){
+			else if(data.packageIndex == PackageDatas.PK_MengHuanJinLun){
 				haveCakraPackage = true;
 			}
-			else if(data.packageIndex == 23){
+			else if(data.packageIndex == PackageDatas.PK_SiShen){
 				haveDeathPackage = true;
 			}
 		}
