@@ -76,8 +76,9 @@ public class MessageBox : MenuAbs {
 	public MessageBoxDownloadAssets mDownloadAssets;
 
 	/// <summary>
-	/// Set by the caller before a TAG_BUY_ITEM box. 101 ends an arsenal item purchase, 2109 an
-	/// energy purchase. Any other value still charges gold but calls neither.
+	/// Set by the caller before a TAG_BUY_ITEM box. MenuArsenalItem.MTag ends an arsenal item
+	/// purchase, MenuEnergySales.MTag an energy purchase. Any other value still charges gold but
+	/// calls neither.
 	/// </summary>
 	public static int BuyItemFromTag;
 
@@ -356,11 +357,11 @@ public class MessageBox : MenuAbs {
 			Menu.INSTANCE.goldEffect.ShowJewel(Mathf.Min(mCount,10));
 			Menu.INSTANCE.mTopbar.RefreshMoney();
             Debug.Log(BuyItemFromTag);
-            if (BuyItemFromTag == 101)
+            if (BuyItemFromTag == MenuArsenalItem.MTag)
             {
                 Menu.INSTANCE.mArsenalItem.BuyItemEnd();
             }
-            else if (BuyItemFromTag == 2109)
+            else if (BuyItemFromTag == MenuEnergySales.MTag)
             {
                 Menu.INSTANCE.mEnergySales.BuyEneryEnd();
             }
@@ -425,7 +426,7 @@ public class MessageBox : MenuAbs {
 			Menu.INSTANCE.mMission.UpgradeGunEnd(msg,mIndex);
 			break;
 		case TAG_EAT_FOOD:
-			if(Menu.INSTANCE.currentMenuTag == 101){
+			if(Menu.INSTANCE.currentMenuTag == MenuArsenalItem.MTag){
 				Menu.INSTANCE.mArsenalItem.ResetInfo();
 			}
 			break;
@@ -476,7 +477,7 @@ public class MessageBox : MenuAbs {
 			Menu.INSTANCE.mCameraController.HideCameraGun3();
 			break;
 		case TAG_EAT_FOOD:
-			if(Menu.INSTANCE.currentMenuTag == 101){
+			if(Menu.INSTANCE.currentMenuTag == MenuArsenalItem.MTag){
 				Menu.INSTANCE.mArsenalItem.ResetInfo();
 			}
 			break;
