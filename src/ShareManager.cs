@@ -37,9 +37,9 @@ public class ShareManager : MonoBehaviour
 
     private bool isProcessing = false;
 
-    public void SetAction(Action<bool, int> fonDataGot)
+    public void SetAction(Action<bool, int> onDataGot)
     {
-        this.onDataGot = fonDataGot;
+        this.onDataGot = onDataGot;
     }
 
     static int Count;
@@ -66,7 +66,7 @@ public class ShareManager : MonoBehaviour
         // The 600 s window is measured from when the request was sent.
         lastCheckTime = Time.realtimeSinceStartup;
         GameObject go = WebTextRequest.Request(WebURLUtil.MAIN_SERVER + "q?k=lvldbmsg" + "&para=_ShareCode_" + IabController.URLAddString(), LoadShareControlSuccess, LoadShareControlFailed);
-        DontDestroyOnLoad(go.gameObject);
+        DontDestroyOnLoad(go);
     }
 
     private float lastCheckTime = 0;
@@ -90,7 +90,7 @@ public class ShareManager : MonoBehaviour
         if (isAvailable)
         {
             GameObject go = WebTextRequest.Request(WebURLUtil.MAIN_SERVER + "q?k=time" + IabController.URLAddString(), RequestRefreshEnd, RequestRefreshFailed);
-            DontDestroyOnLoad(go.gameObject);
+            DontDestroyOnLoad(go);
         }
         else
         {
@@ -142,7 +142,7 @@ public class ShareManager : MonoBehaviour
 
     public void Test2()
     {
-        Profile.lastShareTime = "" + (NoticeDatas.GetApplicationMilliSecond(System.DateTime.Now) - (1000 * 60 * 60 * 24));
+        Profile.lastShareTime = "" + (NoticeDatas.GetApplicationMilliSecond(DateTime.Now) - (1000 * 60 * 60 * 24));
         Profile.UpdateBase();
     }
 
@@ -173,7 +173,7 @@ public class ShareManager : MonoBehaviour
         DateTime currentDate = NoticeDatas.GetApplicationDate(utcTime);
         DateTime lastDate = NoticeDatas.GetApplicationDate(lastShareTime);
         isNetworkOk = true;
-        bool isDalay = false;
+        bool isReported = false;
 
         // Days are compared by DayOfYear only, and utcTime must also be above the fixed threshold.
         if (utcTime > lastShareTime && /*newShareGiftMilliSecond*/utcTime > 1484016859000L && currentDate.DayOfYear != lastDate.DayOfYear)
@@ -182,12 +182,12 @@ public class ShareManager : MonoBehaviour
             Count = 0;
             if (onDataGot != null)
             {
-                // isDalay ensures onDataGot is called exactly once per result.
-                isDalay = true;
+                // isReported ensures onDataGot is called exactly once per result.
+                isReported = true;
                 onDataGot(true, Profile.shareCount);
             }
         }
-        if (!isDalay && onDataGot != null)
+        if (!isReported && onDataGot != null)
         {
             onDataGot(false, 1);
         }
@@ -222,7 +222,7 @@ public class ShareManager : MonoBehaviour
                 if (Count == 1)
                 {
                     // The very first share gives "gold,10"; every later one gives "cash,1000".
-                    MessageBox.INSTANCE.ShowWithMsg(100, 0, 0, 0, (Profile.shareCount == 0 ? "gold,10" : "cash,1000"));
+                    MessageBox.INSTANCE.ShowWithMsg(MessageBox.TAG_REWARD, 0, 0, 0, (Profile.shareCount == 0 ? "gold,10" : "cash,1000"));
                     Profile.shareCount++;
                     // Uptime is cast to long before multiplying, so only whole seconds count; 12.7
                     // s adds 12000 ms.
