@@ -37,7 +37,7 @@ public class MissionMenuLeftBar : MonoBehaviour
                 // out on every poll.
                 if (!isVisible)
                 {
-                    BtnVideo.gameObject.SetActive(true);
+                    BtnVideo.SetActive(true);
                     grid.repositionNow = true;
                 }
             }
@@ -45,7 +45,7 @@ public class MissionMenuLeftBar : MonoBehaviour
             {
                 if (isVisible)
                 {
-                    BtnVideo.gameObject.SetActive(false);
+                    BtnVideo.SetActive(false);
                     grid.repositionNow = true;
                 }
             }
@@ -76,28 +76,28 @@ public class MissionMenuLeftBar : MonoBehaviour
     {
         // 显示前过滤已买礼包
         List<PackageData> availablePackages = PackageDatas.GetAvailablePackages();
-        bool dayOneBooleanIndx = false;
-        bool nationMenuIndx = false;
+        bool haveDayOnePackage = false;
+        bool haveDailyPackage = false;
         // The loop stops at package 14, so a package 1 listed after it is never seen.
         foreach (PackageData iData in availablePackages)
         {
             if (iData.packageIndex == 1)
             {
-                dayOneBooleanIndx = true;
+                haveDayOnePackage = true;
             }
             else if (iData.packageIndex == 14)
             {
-                nationMenuIndx = true;
+                haveDailyPackage = true;
                 break;
             }
         }
         // The button is hidden while package 1 is available and unbought; otherwise it shows only
         // when package 14 is available.
-        if (PurchaseTimesData.INSTANCE().GetPackagePurchaseTimes(1) == 0 && dayOneBooleanIndx)
+        if (PurchaseTimesData.INSTANCE().GetPackagePurchaseTimes(1) == 0 && haveDayOnePackage)
         {
             BtnDayOneBuy.SetActive(false);
         }
-        else if (nationMenuIndx)
+        else if (haveDailyPackage)
         {
             BtnDayOneBuy.SetActive(true);
         }
