@@ -111,7 +111,7 @@ public class MoneyRecords
     public static void ConsumeGems(float amount)
     {
         RecordData data = new RecordData();
-        data.Time = "" + (long)NoticeDatas.GetApplicationMilliSecond(NoticeDatas.ApplicationNowTime);
+        data.Time = "" + NoticeDatas.GetApplicationMilliSecond(NoticeDatas.ApplicationNowTime);
         data.Amount = amount + "";
         MoneyRecords.INSTANCE.gemRecord.recordList.Add(data);
         MoneyRecords.INSTANCE.SaveGem();

@@ -40,7 +40,7 @@ public class SaleControl
     public static int DayBuyCount(int skuIndex)
     {
         string loadBuyTime = CommonTools.DecodeString(PlayerPrefs.GetString(CommonTools.EncodeString("LastOnceBuy" + skuIndex), ""));
-        int loadBuyDayIndex = CommonTools.DecodeStringToInt(PlayerPrefs.GetString(CommonTools.EncodeString("DayBuy_NUM" + skuIndex), ""), 0);
+        int storedBuyCount = CommonTools.DecodeStringToInt(PlayerPrefs.GetString(CommonTools.EncodeString("DayBuy_NUM" + skuIndex), ""), 0);
         long lastBuyTime = 0L;
         try
         {
@@ -58,7 +58,7 @@ public class SaleControl
             PlayerPrefs.SetString(CommonTools.EncodeString("DayBuy_NUM" + skuIndex), CommonTools.EncodeString("0"));
             return 0;
         }
-        return loadBuyDayIndex;
+        return storedBuyCount;
     }
 
     /// <summary>
@@ -67,9 +67,9 @@ public class SaleControl
     /// </summary>
     public static void BuyDayOnceBuy(int skuIndex)
     {
-        PlayerPrefs.SetString(CommonTools.EncodeString("LastOnceBuy" + skuIndex), CommonTools.EncodeString("" + (long)NoticeDatas.GetApplicationMilliSecond(NoticeDatas.ApplicationNowTime)));
-        int loadBuyDayIndex = CommonTools.DecodeStringToInt(PlayerPrefs.GetString(CommonTools.EncodeString("DayBuy_NUM" + skuIndex), ""), 0);
-        PlayerPrefs.SetString(CommonTools.EncodeString("DayBuy_NUM" + skuIndex), CommonTools.EncodeString<int>(loadBuyDayIndex + 1));
+        PlayerPrefs.SetString(CommonTools.EncodeString("LastOnceBuy" + skuIndex), CommonTools.EncodeString("" + NoticeDatas.GetApplicationMilliSecond(NoticeDatas.ApplicationNowTime)));
+        int storedBuyCount = CommonTools.DecodeStringToInt(PlayerPrefs.GetString(CommonTools.EncodeString("DayBuy_NUM" + skuIndex), ""), 0);
+        PlayerPrefs.SetString(CommonTools.EncodeString("DayBuy_NUM" + skuIndex), CommonTools.EncodeString<int>(storedBuyCount + 1));
     }
 
     /// <summary>
@@ -99,15 +99,12 @@ public class SaleControl
 
     public static bool IsGemOnSale(int gemIndex)
     {
+        if (current != null && current.saleType == 1)
         {
-            if (current != null && current.saleType == 1)
-            {
-                // For example, a gem sale in block 2 matches only gem index 3.
-                return saleGemIndex[current.saleIndex] == gemIndex;
-            }
-            return false;
+            // For example, a gem sale in block 2 matches only gem index 3.
+            return saleGemIndex[current.saleIndex] == gemIndex;
         }
-
+        return false;
     }
 
     /// <summary>
